@@ -19,10 +19,11 @@ namespace System.EnterpriseServices.Internal
 		private void Gacutil(string arguments)
 		{
 			Process process = Process.Start(new ProcessStartInfo("gacutil", arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+			string output = process.StandardOutput.ReadToEnd();
 			process.WaitForExit();
 			if (process.ExitCode != 0)
 			{
-				throw new Exception(process.StandardOutput.ReadToEnd().Trim());
+				throw new Exception(output.Trim());
 			}
 		}
 	}
